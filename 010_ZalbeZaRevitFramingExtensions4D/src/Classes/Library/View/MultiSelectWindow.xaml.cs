@@ -1,0 +1,18 @@
+using System.Windows;
+using System.Windows.Controls;
+using ZalbeZa.Revit.MenuBuilder.Events.Attached;
+using ZalbeZa.Wpf.Preload;
+
+namespace ZalbeZa.Revit.FramingExtensions4D.Classes.Library.View
+{
+    public partial class MultiSelectWindow : Window
+    {
+        public MultiSelectWindow()
+        {
+            // Preloader.Load runs before InitializeComponent so whatever it loads exists when the
+            // XAML is parsed.
+            Preloader.Load();
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using ZalbeZa.CommonControls.UI.TreeConfiguration.Classes;
+using ZalbeZa.Revit.FramingExtensions4D.Classes.Utils;
+using ZalbeZa.Revit.FramingExtensions4D.Classes.Walls;
+using ZalbeZa.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
+using ZalbeZa.Revit.FramingExtensions4D.Services;
+using ZalbeZa.Revit.FramingExtensions4D.Services.FramingElementsServices;
+using ZalbeZa.Wpf.Extensions.EventsHandlers.WeakAction;
+
+namespace ZalbeZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
+{
+    /// <summary>
+    /// Outer-sheathing offset tab. It shares "Tab2" layout pictures with the other outer layout
+    /// tabs.
+    /// </summary>
+    public class AdditionalOpeningOffsetOutterTabProvider : MouseMoveChangeImageTabBase
+    {
+        public AdditionalOpeningOffsetOutterTabProvider() : base()
+        {
+            TAG = "AdditionalOpeningOffsetTab";
+            // An empty fallback means a missing translation shows no caption.
+            DisplayName = FramingLocalizationUtils.GetString("globalCaptionOuterSheating", "");
+            BaseImagePath = "pack://application:,,,/ZalbeZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\SheathingLayout\\";
+            BaseImageName = "Sheathing_LayoutTree_Tab2";
+            // Must follow the path and name assignments.
+            SetDefaultImages();
+        }
+
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+
+        }
+    }
+}

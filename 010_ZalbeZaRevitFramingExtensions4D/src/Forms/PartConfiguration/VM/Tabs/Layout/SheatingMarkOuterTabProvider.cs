@@ -1,0 +1,32 @@
+using ZalbeZa.CommonControls.UI.TreeConfiguration.Classes;
+using ZalbeZa.Revit.FramingExtensions4D.Classes.Utils;
+using ZalbeZa.Revit.FramingExtensions4D.Classes.Walls;
+using ZalbeZa.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
+using ZalbeZa.Revit.FramingExtensions4D.Services;
+using ZalbeZa.Revit.FramingExtensions4D.Services.FramingElementsServices;
+using ZalbeZa.Wpf.Extensions.EventsHandlers.WeakAction;
+
+namespace ZalbeZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
+{
+    /// <summary>
+    /// Outer sheathing mark tab. Its TAG is shared with the inner tab.
+    /// </summary>
+    public class SheatingMarkOuterTabProvider : MouseMoveChangeImageTabBase
+    {
+        public SheatingMarkOuterTabProvider() : base()
+        {
+            TAG = "SheatingMarkTab";
+            // An empty fallback means a missing translation shows no caption.
+            DisplayName = FramingLocalizationUtils.GetString("globalCaptionOuterSheating", "");
+            BaseImagePath = "pack://application:,,,/ZalbeZa.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\SheathingLayout\\";
+            BaseImageName = "Sheathing_LayoutTree_Tab2";
+            // Must follow the path and name assignments.
+            SetDefaultImages();
+        }
+
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+
+        }
+    }
+}
