@@ -1,6 +1,4 @@
 using Autodesk.Revit.DB;
-using ZalbeZa.ElementExtentions;
-using ZalbeZa.Revit.ExcelReader.Extentions;
 
 
 namespace ZalbeZa.Revit.Extentions.Forms

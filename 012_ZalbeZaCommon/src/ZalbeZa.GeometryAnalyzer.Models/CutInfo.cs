@@ -1,0 +1,8 @@
+namespace ZalbeZa.GeometryAnalyzer.Models;
+
+/// <summary>
+/// One cut found on an element.
+/// </summary>
+public class CutInfo
+{
+}

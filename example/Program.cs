@@ -1,0 +1,55 @@
+// Plays the host's part: builds a stand-in document, runs each command and failures preprocessor
+// as the host would, and calls each library part's main public call, printing what comes back.
+using System;
+using System.Collections.Generic;
+using Autodesk.Revit.DB;
+using ZalbeZa.Geometry;
+using ZalbeZa.GeometryAnalyzer.GeometryParsers.CutParsing.Cuts;
+using ZalbeZa.GeometryAnalyzer.Models;
+using ZalbeZa.LoggingUtility.Enums;
+using ZalbeZa.Revit.Extentions.Forms;
+using ZalbeZa.Utilities.CorrectEnumHelper;
+
+namespace Example;
+
+internal static class Program
+{
+    private static void Main()
+    {
+        var document = new Document();
+
+        Console.WriteLine("== 001 GeometryParsers: preset cuts");
+        var collector = new CutsPrecollectorEmpty { Cuts = [new CutInfo(), new CutInfo()] };
+        Console.WriteLine("cuts collected: " + collector.CollectPossibleCuts(null, new List<FaceInfo>()).Count);
+
+        Console.WriteLine("== 002 LoggingUtility.Enums: log labels");
+        foreach (LoggingType type in Enum.GetValues(typeof(LoggingType)))
+        {
+            Console.WriteLine(type + " -> " + type.GetDescription());
+        }
+
+        Console.WriteLine("== 009 Geometry: a set of lines keeps one of each");
+        var a = new XYZ(0, 0, 0);
+        var b = new XYZ(1, 2, 3);
+        var lines = new HashSet<Line>(new LineComparer())
+        {
+            Line.CreateBound(a, b), Line.CreateBound(new XYZ(0, 0, 0), new XYZ(1, 2, 3)), Line.CreateBound(b, a)
+        };
+        foreach (var line in lines)
+        {
+            Console.WriteLine(line.GetEndPoint(0) + " - " + line.GetEndPoint(1));
+        }
+
+        Console.WriteLine("== 011 Extentions: the host processes a transaction's failures");
+        var swallower = new CantReplaceWarningSwallower();
+        var cannotMakeType = new FailureMessageAccessor(BuiltInFailures.FamilyFailures.CannotMakeTypeCB);
+        var retried = new FailureMessageAccessor(new FailureDefinitionId(Guid.NewGuid()),
+            FailureResolutionType.Default, FailureResolutionType.Default, FailureResolutionType.Default);
+        var other = new FailureMessageAccessor(new FailureDefinitionId(Guid.NewGuid()));
+        Console.WriteLine("cannot make type: " + swallower.PreprocessFailures(new FailuresAccessor("Load Family", [cannotMakeType])));
+        Console.WriteLine("three attempts: " + swallower.PreprocessFailures(new FailuresAccessor("Load Family", [retried])));
+        Console.WriteLine("other failure: " + swallower.PreprocessFailures(new FailuresAccessor("Load Family", [other])));
+        var symbol = document.Add(new FamilySymbol { Name = "Radiator 600" });
+        Console.WriteLine("radiator: " + new ZalbeZa.Revit.Extentions.Calculate.Heating.RadiatorSymbolInfo(symbol, 1200, 0.8));
+    }
+}
