@@ -2,12 +2,14 @@
 // as the host would, and calls each library part's main public call, printing what comes back.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Autodesk.Revit.DB;
 using ZalbeZa.Geometry;
 using ZalbeZa.GeometryAnalyzer.GeometryParsers.CutParsing.Cuts;
 using ZalbeZa.GeometryAnalyzer.Models;
 using ZalbeZa.LoggingUtility.Enums;
 using ZalbeZa.Revit.Extentions.Forms;
+using ZalbeZa.SmartBrowser.Mui;
 using ZalbeZa.Utilities.CorrectEnumHelper;
 
 namespace Example;
@@ -26,6 +28,14 @@ internal static class Program
         foreach (LoggingType type in Enum.GetValues(typeof(LoggingType)))
         {
             Console.WriteLine(type + " -> " + type.GetDescription());
+        }
+
+        Console.WriteLine("== 003 SmartBrowser.Mui: a dialog's texts before and after translation");
+        using (var dialog = new Dialog())
+        {
+            Console.WriteLine("before: " + dialog.Describe());
+            SmartBrowserMui.SetControlsText(dialog);
+            Console.WriteLine("after:  " + dialog.Describe());
         }
 
         Console.WriteLine("== 009 Geometry: a set of lines keeps one of each");
@@ -52,4 +62,21 @@ internal static class Program
         var symbol = document.Add(new FamilySymbol { Name = "Radiator 600" });
         Console.WriteLine("radiator: " + new ZalbeZa.Revit.Extentions.Calculate.Heating.RadiatorSymbolInfo(symbol, 1200, 0.8));
     }
+}
+
+/// <summary>
+/// A small dialog whose controls' names key this program's Strings.resx.
+/// </summary>
+internal class Dialog : System.Windows.Forms.Form
+{
+    public Dialog()
+    {
+        Name = "dialog";
+        Text = "Dialog";
+        Controls.Add(new System.Windows.Forms.Label { Name = "labelTitle", Text = "Title" });
+        Controls.Add(new System.Windows.Forms.Button { Name = "buttonOk", Text = "OK" });
+        Controls.Add(new System.Windows.Forms.Button { Name = "buttonCancel", Text = "Cancel" });
+    }
+
+    public string Describe() => string.Join(", ", Controls.Cast<System.Windows.Forms.Control>().Select(c => c.Name + "=" + c.Text));
 }
