@@ -8,7 +8,9 @@ using ZalbeZa.Geometry;
 using ZalbeZa.GeometryAnalyzer.GeometryParsers.CutParsing.Cuts;
 using ZalbeZa.GeometryAnalyzer.Models;
 using ZalbeZa.LoggingUtility.Enums;
+using Autodesk.Revit.UI;
 using ZalbeZa.Revit.Extentions.Forms;
+using ZalbeZa.Revit.TrussRT;
 using ZalbeZa.SmartBrowser.Mui;
 using ZalbeZa.Utilities.CorrectEnumHelper;
 
@@ -37,6 +39,19 @@ internal static class Program
             SmartBrowserMui.SetControlsText(dialog);
             Console.WriteLine("after:  " + dialog.Describe());
         }
+
+        Console.WriteLine("== 006 TrussRT: the host runs \"Modify 3D Grid\" on the selection");
+        var gridFamily = document.Add(new Family { Name = "3D Grid Truss" });
+        var grid = document.Add(new FamilyInstance { Symbol = document.Add(new FamilySymbol { Family = gridFamily }) });
+        grid.AddParameter("Truss Mode", "Wall");
+        var uiDocument = new UIDocument(document);
+        uiDocument.Selection.SetElementIds([grid.Id]);
+        Console.WriteLine("Truss Mode before: " + grid.LookupParameter("Truss Mode").AsString());
+        string message = null;
+        Console.WriteLine("command: " + new Core().Execute(new ExternalCommandData(new UIApplication(uiDocument)), ref message, new ElementSet()));
+        Console.WriteLine("Truss Mode after: " + grid.LookupParameter("Truss Mode").AsString());
+        uiDocument.Selection.SetElementIds([]);
+        Console.WriteLine("with nothing selected: " + new Core().Execute(new ExternalCommandData(new UIApplication(uiDocument)), ref message, new ElementSet()));
 
         Console.WriteLine("== 009 Geometry: a set of lines keeps one of each");
         var a = new XYZ(0, 0, 0);
