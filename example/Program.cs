@@ -12,6 +12,7 @@ using Autodesk.Revit.UI;
 using ZalbeZa.Revit.Extentions.Forms;
 using ZalbeZa.Revit.TrussRT;
 using ZalbeZa.SmartBrowser.Mui;
+using ZalbeZa.Wpf.Preload;
 using ZalbeZa.Utilities.CorrectEnumHelper;
 
 namespace Example;
@@ -20,6 +21,8 @@ internal static class Program
 {
     private static void Main()
     {
+        // As the add-ins' windows do at their start.
+        Preloader.Load();
         var document = new Document();
 
         Console.WriteLine("== 001 GeometryParsers: preset cuts");

@@ -1,0 +1,8 @@
+namespace ZalbeZa.Wpf.Styles;
+
+/// <summary>
+/// The resources that every theme shares.
+/// </summary>
+public class CommonTheme : IThemeResources
+{
+}

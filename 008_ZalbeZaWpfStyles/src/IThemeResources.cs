@@ -1,0 +1,8 @@
+namespace ZalbeZa.Wpf.Styles;
+
+/// <summary>
+/// A source of theme resources.
+/// </summary>
+public interface IThemeResources
+{
+}

@@ -1,0 +1,7 @@
+namespace ZalbeZa.Wpf.Styles;
+
+public enum ThemeType
+{
+    Light,
+    Dark
+}

@@ -1,0 +1,9 @@
+namespace ZalbeZa.Microsoft.Xaml.Behaviors.Media
+{
+    /// <summary>
+    /// A behaviour action that plays a sound.
+    /// </summary>
+    public class PlaySoundAction
+    {
+    }
+}
