@@ -4,12 +4,18 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
+using ZalbeZa.CommonControls.UI.TreeConfiguration.Classes;
 using ZalbeZa.Geometry;
 using ZalbeZa.GeometryAnalyzer.GeometryParsers.CutParsing.Cuts;
 using ZalbeZa.GeometryAnalyzer.Models;
 using ZalbeZa.LoggingUtility.Enums;
 using Autodesk.Revit.UI;
 using ZalbeZa.Revit.Extentions.Forms;
+using ZalbeZa.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure;
+using ZalbeZa.Revit.FramingExtensions4D.Classes.DataClasses;
+using ZalbeZa.Revit.FramingExtensions4D.Forms;
+using ZalbeZa.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
+using ZalbeZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc;
 using ZalbeZa.Revit.TrussRT;
 using ZalbeZa.SmartBrowser.Mui;
 using ZalbeZa.Wpf.Preload;
@@ -19,6 +25,11 @@ namespace Example;
 
 internal static class Program
 {
+    /// <summary>
+    /// The file name of a picture's resource path.
+    /// </summary>
+    private static string Picture(string path) => path?.Substring(path.LastIndexOf('\\') + 1);
+
     private static void Main()
     {
         // As the add-ins' windows do at their start.
@@ -67,6 +78,38 @@ internal static class Program
         {
             Console.WriteLine(line.GetEndPoint(0) + " - " + line.GetEndPoint(1));
         }
+
+        Console.WriteLine("== 010 FramingExtensions4D: the smart-assemblies settings tree");
+        var settings = new SmartAssembliesSettingsVM();
+        var tree = new SmartAssembliesTreeWindowVM(settings) { ProjectDocument = document };
+        foreach (var node in tree.TreeNodes)
+        {
+            Console.WriteLine(node.DisplayName);
+            foreach (TreeViewTabProviderBase tab in node.TabsProvider)
+            {
+                Console.WriteLine("  " + tab.DisplayName + ": " + Picture(tab.TabInnerImage));
+            }
+        }
+        settings.PositioningRule = DimensionPositioningRules.VariableEqualSharingDimension;
+        settings.JoinOpeningsInOneLine = true;
+        var openings = tree.TreeNodes[0].TabsProvider.OfType<OpeningsTabProvider>().Single();
+        Console.WriteLine("after a settings change, Openings: " + Picture(openings.TabInnerImage));
+
+        Console.WriteLine("== 010 FramingExtensions4D: the framing settings tree for a floor");
+        var floor = new TreeNodesInfoVM(FrameHostType.FloorFrame);
+        foreach (var node in new[] { floor.WallFraming, floor.DoorFraming, floor.Ridge, floor.Nogging, floor.DetailsOnStud })
+        {
+            Console.WriteLine(node.TAG + ": \"" + node.DisplayName + "\" visible=" + node.IsVisible + " preview=" + node.PreviewResourceImage);
+        }
+        Console.WriteLine("king stud preview: " + floor.GetPreviewImage("WindowFraming", StudType.KingStud));
+
+        Console.WriteLine("== 010 FramingExtensions4D: a part-configuration tab under the pointer");
+        var nailing = new CncNailingTab();
+        Console.WriteLine(nailing.DisplayName + ": " + Picture(nailing.TabInnerImage));
+        nailing.MouseEnterCommand.Execute(new UiGroupCaption { DisplayImage = "Edge", DisplayImageSecondary = "Edge" });
+        Console.WriteLine("over the Edge group: " + Picture(nailing.TabInnerImage) + ", " + Picture(nailing.TabOutterImage));
+        nailing.MouseLeaveCommand.Execute(null);
+        Console.WriteLine("pointer gone: " + Picture(nailing.TabInnerImage));
 
         Console.WriteLine("== 011 Extentions: the host processes a transaction's failures");
         var swallower = new CantReplaceWarningSwallower();

@@ -2,6 +2,7 @@ using ZalbeZa.CommonControls.UI.DisplayModel;
 using ZalbeZa.Common.Model;
 using ZalbeZa.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
 using Ac.Mui;
+using Localization = Ac.Mui.Localization;
 using System.Collections.ObjectModel;
 using System.Windows;
 using ZalbeZa.Revit.FramingExtensions4D;

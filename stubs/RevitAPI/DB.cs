@@ -95,6 +95,26 @@ namespace Autodesk.Revit.DB
 
     public class ElementType : Element
     {
+        /// <summary>
+        /// The host renders a preview of the type; the stand-in gives a blank image of that size.
+        /// </summary>
+        public System.Drawing.Bitmap GetPreviewImage(System.Drawing.Size size) =>
+            new System.Drawing.Bitmap(size.Width, size.Height);
+    }
+
+    public class HostObjAttributes : ElementType
+    {
+    }
+
+    public class WallType : HostObjAttributes
+    {
+        public WallKind Kind { get; set; }
+    }
+
+    public enum WallKind
+    {
+        Basic = 1,
+        Curtain = 2
     }
 
     public class FamilySymbol : ElementType

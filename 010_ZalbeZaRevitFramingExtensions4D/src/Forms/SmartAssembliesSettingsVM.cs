@@ -6,6 +6,7 @@ using ZalbeZa.Revit.FramingExtensions4D.Forms.SmartAssemblies.Priority;
 using Ac.Mui;
 using System.ComponentModel;
 using System.Text;
+using Prism.Events;
 
 namespace ZalbeZa.Revit.FramingExtensions4D.Forms;
 
@@ -412,5 +413,98 @@ public class SmartDimensioningTabProvider : TreeViewTabProviderBase
     public void RefreshTabImages(SmartAssembliesSettingsVM settings)
     {
 
+    }
+}
+
+/// <summary>
+/// The smart assemblies' dimensioning settings that the settings tree edits. Changing one of its
+/// own values raises PropertyChanged; the nested settings raise their own.
+/// </summary>
+public class SmartAssembliesSettingsVM : INotifyPropertyChanged
+{
+    private DimensionPositioningRules _positioningRule;
+    private bool _joinNonStandartCuts;
+    private bool _joinStandartCuts;
+    private bool _joinStandartAndNonStandartCuts;
+    private bool _joinOpeningsInOneLine;
+    private int _cutIsOpeningIfBiggerThen;
+
+    /// <summary>
+    /// Handed in by the settings window.
+    /// </summary>
+    internal IEventAggregator _eventAggregator;
+
+    public MainElementPriorities MainElementPriorities { get; set; } = new MainElementPriorities();
+    public VisibilityVM VisibilityMainElement { get; set; } = new VisibilityVM();
+    public MainElementSplitOnEquality MainElementSplitOnEquality { get; set; } = new MainElementSplitOnEquality();
+    public DimensionPrioritySettings DimesnionPrioritys { get; set; } = new DimensionPrioritySettings();
+
+    public DimensionPositioningRules PositioningRule
+    {
+        get => _positioningRule;
+        set
+        {
+            _positioningRule = value;
+            OnPropertyChanged(nameof(PositioningRule));
+        }
+    }
+
+    public bool JoinNonStandartCuts
+    {
+        get => _joinNonStandartCuts;
+        set
+        {
+            _joinNonStandartCuts = value;
+            OnPropertyChanged(nameof(JoinNonStandartCuts));
+        }
+    }
+
+    public bool JoinStandartCuts
+    {
+        get => _joinStandartCuts;
+        set
+        {
+            _joinStandartCuts = value;
+            OnPropertyChanged(nameof(JoinStandartCuts));
+        }
+    }
+
+    public bool JoinStandartAndNonStandartCuts
+    {
+        get => _joinStandartAndNonStandartCuts;
+        set
+        {
+            _joinStandartAndNonStandartCuts = value;
+            OnPropertyChanged(nameof(JoinStandartAndNonStandartCuts));
+        }
+    }
+
+    public bool JoinOpeningsInOneLine
+    {
+        get => _joinOpeningsInOneLine;
+        set
+        {
+            _joinOpeningsInOneLine = value;
+            OnPropertyChanged(nameof(JoinOpeningsInOneLine));
+        }
+    }
+
+    /// <summary>
+    /// A cut wider than this counts as an opening.
+    /// </summary>
+    public int CutIsOpeningIfBiggerThen
+    {
+        get => _cutIsOpeningIfBiggerThen;
+        set
+        {
+            _cutIsOpeningIfBiggerThen = value;
+            OnPropertyChanged(nameof(CutIsOpeningIfBiggerThen));
+        }
+    }
+
+    public event PropertyChangedEventHandler? PropertyChanged;
+    protected void OnPropertyChanged(string name)
+    {
+        PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
     }
 }

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using ZalbeZa.Revit.MenuBuilder.Events.Attached;
 using ZalbeZa.Wpf.Preload;
 
 namespace ZalbeZa.Revit.FramingExtensions4D.Classes.Library.View

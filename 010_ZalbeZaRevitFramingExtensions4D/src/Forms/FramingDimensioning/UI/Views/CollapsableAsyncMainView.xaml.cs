@@ -1,7 +1,6 @@
 using System;
 using ZalbeZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
 using ZalbeZa.Wpf.Styles.Controls;
-using MessageBoxEx;
 using System.Windows;
 using System.Windows.Media.Animation;
 using System.Windows.Controls;

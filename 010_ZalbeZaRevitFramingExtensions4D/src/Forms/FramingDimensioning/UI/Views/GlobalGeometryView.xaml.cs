@@ -1,4 +1,3 @@
-using ZalbeZa.Revit.FramingDimensioning.Models;
 using System.Windows.Controls;
 
 namespace ZalbeZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views

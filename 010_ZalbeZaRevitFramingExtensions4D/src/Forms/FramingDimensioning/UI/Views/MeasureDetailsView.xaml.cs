@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using ZalbeZa.Repository;
-using ZalbeZa.Revit.FramingDimensioning.Models;
 using ZalbeZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
 
 namespace ZalbeZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views

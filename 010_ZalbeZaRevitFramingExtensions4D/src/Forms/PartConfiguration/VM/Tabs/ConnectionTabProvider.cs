@@ -1,14 +1,9 @@
 using ZalbeZa.CommonControls.UI.TreeConfiguration.Classes;
 using ZalbeZa.Wpf.Extensions.EventsHandlers.WeakAction;
-using System.Windows;
 using Ac.Mui;
 using ZalbeZa.Wpf.Extensions.Base;
 using ZalbeZa.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
-using ZalbeZa.Revit.FramingExtensions4D.Services;
-using ZalbeZa.Common.Abstractions.Services;
 using System.Text;
-using ZalbeZa.Revit.FramingExtensions4D.Classes.Windows;
-using ZalbeZa.Revit.FramingExtensions4D.Classes.Walls;
 
 namespace ZalbeZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
 {

@@ -1,6 +1,5 @@
 using ZalbeZa.CommonControls.UI.TreeConfiguration.Classes;
 using ZalbeZa.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
-using ZalbeZa.Revit.FramingExtensions4D.Services;
 using ZalbeZa.Wpf.Extensions.Base;
 using ZalbeZa.Wpf.Extensions.EventsHandlers.WeakAction;
 using System;
@@ -40,6 +39,11 @@ namespace ZalbeZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
         }
 
         public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction) : base(addTabAction, removeTabAction)
+        {
+        }
+
+        public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction,
+            WeakFunc<bool> canAddTab, WeakFunc<bool> canRemoveTab) : base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
         {
         }
 

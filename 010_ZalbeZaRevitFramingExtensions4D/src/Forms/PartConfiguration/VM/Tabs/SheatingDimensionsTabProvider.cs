@@ -1,15 +1,10 @@
-using ZalbeZa.Common.Abstractions.Services;
 using ZalbeZa.CommonControls.UI.TreeConfiguration.Classes;
-using ZalbeZa.Revit.FramingExtensions4D.Classes.Windows;
 using ZalbeZa.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using ZalbeZa.Wpf.Extensions.Base;
 using ZalbeZa.Wpf.Extensions.EventsHandlers.WeakAction;
-using System.Windows;
 using Ac.Mui;
 using Autodesk.Revit.DB;
-using ZalbeZa.Revit.FramingExtensions4D.Classes.Walls;
 using System.Windows.Controls;
-using ZalbeZa.Revit.FramingExtensions4D.Services;
 
 namespace ZalbeZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
 {

@@ -1,9 +1,9 @@
 using ZalbeZa.CommonControls.UI.TreeConfiguration.Classes;
 using ZalbeZa.Revit.FramingExtensions4D.Classes.Utils;
+using ZalbeZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using System;
 using System.Runtime.InteropServices;
 using ZalbeZa.Wpf.Extensions.EventsHandlers.WeakAction;
-using ZalbeZa.Revit.UnitUtilities;
 
 
 namespace ZalbeZa.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs

@@ -1,6 +1,7 @@
 using ZalbeZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using ZalbeZa.Revit.FramingExtensions4D.Classes.Utils;
 using Autodesk.Revit.DB.Structure;
+using ZalbeZa.Utilities.CorrectEnumHelper;
 using System.Xml.Serialization;
 
 namespace Ac.Revit.Framing4D.UI.ViewModels;

@@ -1,4 +1,3 @@
-using ZalbeZa.Revit.FramingExtensions4D.Classes.Core;
 using ZalbeZa.Revit.FramingExtensions4D.FrameHost.HostObjAttributes;
 using ZalbeZa.ElementUtils.ElementTypeUtils;
 using Autodesk.Revit.DB;

@@ -1,9 +1,6 @@
 using ZalbeZa.CommonControls.UI.TreeConfiguration.Classes;
 using ZalbeZa.Revit.FramingExtensions4D.Classes.Utils;
-using ZalbeZa.Revit.FramingExtensions4D.Classes.Walls;
 using ZalbeZa.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
-using ZalbeZa.Revit.FramingExtensions4D.Services;
-using ZalbeZa.Revit.FramingExtensions4D.Services.FramingElementsServices;
 using ZalbeZa.Wpf.Extensions.EventsHandlers.WeakAction;
 
 namespace ZalbeZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout

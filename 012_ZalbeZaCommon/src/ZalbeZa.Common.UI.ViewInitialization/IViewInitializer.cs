@@ -1,0 +1,12 @@
+using System.Windows;
+
+namespace ZalbeZa.Common.UI.ViewInitialization
+{
+    /// <summary>
+    /// Prepares a window before it is shown.
+    /// </summary>
+    public interface IViewInitializer
+    {
+        void InitializeView(Window view);
+    }
+}
