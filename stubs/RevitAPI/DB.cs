@@ -154,29 +154,25 @@ namespace Autodesk.Revit.DB
     {
     }
 
+    /// <summary>
+    /// The stand-in applies changes at once, so a transaction only marks where they begin and end.
+    /// </summary>
     public class Transaction : IDisposable
     {
-        private readonly string _name;
-
         public Transaction(Document document, string name)
         {
-            _name = name;
         }
 
-        public TransactionStatus Start() => TransactionStatus.Started;
+        public void Start()
+        {
+        }
 
-        public TransactionStatus Commit() => TransactionStatus.Committed;
-
-        public string GetName() => _name;
+        public void Commit()
+        {
+        }
 
         public void Dispose()
         {
         }
-    }
-
-    public enum TransactionStatus
-    {
-        Started = 1,
-        Committed = 3
     }
 }
