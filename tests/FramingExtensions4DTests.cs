@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Xml.Linq;
 using System.ComponentModel;
 using System.Globalization;
 using System.Linq;
@@ -239,6 +243,28 @@ public class FramingExtensions4DTests : IDisposable
         Assert.Equal("Core", element.LookupParameter("Framing Layer").AsString());
         Assert.Equal("S1", element.LookupParameter("Mark").AsString());
         Assert.Equal("C24", element.LookupParameter("FM Wood Grade").AsString());
+    }
+
+    [Fact]
+    public void DialogsCloseWithTrueOnOkAndFalseOnCancel()
+    {
+        var model = new DimensionConfigurationMainViewModel();
+        var results = new List<bool>();
+        model.Close += results.Add;
+
+        model.OkCommand.Execute(null);
+        model.CancelCommand.Execute(null);
+
+        Assert.Equal([true, false], results);
+    }
+
+    [Fact]
+    public void ManifestLeadsTheHostToTheSettingsCommand()
+    {
+        var addIn = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ZalbeZa.Revit.FramingExtensions4D.addin")).Root.Element("AddIn");
+        var assembly = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, addIn.Element("Assembly").Value));
+
+        Assert.Equal(typeof(SmartAssembliesSettingsCommand), assembly.GetType(addIn.Element("FullClassName").Value));
     }
 
     [Fact]

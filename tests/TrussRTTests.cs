@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Xml.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using Xunit;
@@ -63,5 +65,14 @@ public class TrussRTTests
 
         Assert.Contains("No 3D grid is selected", output);
         Assert.Equal("Wall", column.LookupParameter("Truss Mode").AsString());
+    }
+
+    [Fact]
+    public void ManifestLeadsTheHostToTheCommand()
+    {
+        var addIn = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ZalbeZa.Revit.TrussRT.addin")).Root.Element("AddIn");
+        var assembly = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, addIn.Element("Assembly").Value));
+
+        Assert.Equal(typeof(Core), assembly.GetType(addIn.Element("FullClassName").Value));
     }
 }
