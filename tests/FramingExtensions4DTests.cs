@@ -226,6 +226,11 @@ public class FramingExtensions4DTests : IDisposable
 
         Assert.True(new ViewConfigItem().SetViewName(view, "Section", "A-"));
         Assert.Equal("A-Section", view.Name);
+
+        var logged = AssemblyErrorLoger.Report.Count;
+        Assert.False(new ViewConfigItem().SetViewName(view, "Plan", "A-"));
+        Assert.Equal("A-Section", view.Name);
+        Assert.Equal(logged + 1, AssemblyErrorLoger.Report.Count);
     }
 
     [Fact]

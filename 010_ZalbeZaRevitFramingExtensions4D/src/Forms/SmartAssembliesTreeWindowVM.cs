@@ -111,7 +111,7 @@ public class SmartAssembliesTreeWindowVM : TreeWindowVM
         }
         catch {; }
         _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
-        _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
+        _sas.VisibilityMainElement.PropertyChanged += SettingsChangeed;
         _sas.MainElementSplitOnEquality.PropertyChanged += SettingsChangeed;
         // Only items present now are subscribed; items added to Priority later do not trigger a
         // refresh.

@@ -60,6 +60,13 @@ public class ViewConfigItem
         }
         catch
         {
+            if (addErrorsToLog)
+            {
+                Forms.AssemblyErrorReport.AssemblyErrorLoger.Log(WorkshopDrawings.Assembly.Log.ReportItemType.error, view, string.Format(Resources.ML.SmartAssembliesML.GetString(Resources.ML.SmartAssemblies.warnSettingAssemblyViewNameFailed),
+                viewNamePrefix + name));
+            }
+
+            return false;
         }
 
         // A null view or a blank combined name returns true without renaming.
