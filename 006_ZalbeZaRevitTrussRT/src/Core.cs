@@ -11,9 +11,8 @@ namespace ZalbeZa.Revit.TrussRT
             var els = ZalbeZa.ElementUtils.SelectionUtils.GetSelectionElements(uiApp.ActiveUIDocument);
             foreach (Element e in els)
             {
-                if (e is FamilyInstance)
+                if (e is FamilyInstance fi)
                 {
-                    var fi = (FamilyInstance)e;
                     // Matches by the leading part of the family name, so renamed variants sharing
                     // the prefix also count as grids.
                     if (ZalbeZa.Utilities.StringUtils.CompareByLeft(fi.Symbol.Family.Name, FAMILY_GRID_LEFTPART))
