@@ -117,9 +117,9 @@ internal static class Program
         var retried = new FailureMessageAccessor(new FailureDefinitionId(Guid.NewGuid()),
             FailureResolutionType.Default, FailureResolutionType.Default, FailureResolutionType.Default);
         var other = new FailureMessageAccessor(new FailureDefinitionId(Guid.NewGuid()));
-        Console.WriteLine("cannot make type: " + swallower.PreprocessFailures(new FailuresAccessor("Load Family", [cannotMakeType])));
-        Console.WriteLine("three attempts: " + swallower.PreprocessFailures(new FailuresAccessor("Load Family", [retried])));
-        Console.WriteLine("other failure: " + swallower.PreprocessFailures(new FailuresAccessor("Load Family", [other])));
+        Console.WriteLine("cannot make type: " + swallower.PreprocessFailures(new FailuresAccessor([cannotMakeType])));
+        Console.WriteLine("three attempts: " + swallower.PreprocessFailures(new FailuresAccessor([retried])));
+        Console.WriteLine("other failure: " + swallower.PreprocessFailures(new FailuresAccessor([other])));
         var symbol = document.Add(new FamilySymbol { Name = "Radiator 600" });
         Console.WriteLine("radiator: " + new ZalbeZa.Revit.Extentions.Calculate.Heating.RadiatorSymbolInfo(symbol, 1200, 0.8));
     }

@@ -9,7 +9,7 @@ namespace ZalbeZa.Tests;
 public class RevitExtentionsTests
 {
     private static FailureProcessingResult Preprocess(params FailureMessageAccessor[] failures) =>
-        new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor("Load Family", failures));
+        new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor(failures));
 
     private static readonly FailureDefinitionId OtherFailure = new FailureDefinitionId(Guid.NewGuid());
 

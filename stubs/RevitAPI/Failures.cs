@@ -51,19 +51,15 @@ namespace Autodesk.Revit.DB
 
     public class FailuresAccessor
     {
-        private readonly string _transactionName;
         private readonly IList<FailureMessageAccessor> _messages;
 
         /// <summary>The stand-in's way to hand posted failures to a preprocessor.</summary>
-        public FailuresAccessor(string transactionName, IList<FailureMessageAccessor> messages)
+        public FailuresAccessor(IList<FailureMessageAccessor> messages)
         {
-            _transactionName = transactionName;
             _messages = messages;
         }
 
         public IList<FailureMessageAccessor> GetFailureMessages() => _messages;
-
-        public string GetTransactionName() => _transactionName;
 
         public List<FailureResolutionType> GetAttemptedResolutionTypes(FailureMessageAccessor failure) =>
             failure.AttemptedResolutionTypes;

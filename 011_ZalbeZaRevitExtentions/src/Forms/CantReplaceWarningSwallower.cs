@@ -1,10 +1,5 @@
-using System.Collections.Generic;
-
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-
-using static Autodesk.Revit.DB.FailureProcessingResult;
-using static Autodesk.Revit.DB.FailureResolutionType;
 
 // предотвращает появление предупреждения "не удается заменить
 // типоразмер <имя_типоразмера> элементом семейства <имя_семейства>"
@@ -15,12 +10,8 @@ using static Autodesk.Revit.DB.FailureResolutionType;
 namespace ZalbeZa.Revit.Extentions.Forms;
 public class CantReplaceWarningSwallower : IFailuresPreprocessor {
     public FailureProcessingResult PreprocessFailures(FailuresAccessor failuresAccessor) {
-        var failures = new List<FailureResolutionType>();
-        var message = new List<FailureMessageAccessor>();
-        var fma = failuresAccessor.GetFailureMessages();
-        var tr = failuresAccessor.GetTransactionName();
-        foreach (var eachFailure in fma) {
-            failures = failuresAccessor.GetAttemptedResolutionTypes(eachFailure);
+        foreach (var eachFailure in failuresAccessor.GetFailureMessages()) {
+            var failures = failuresAccessor.GetAttemptedResolutionTypes(eachFailure);
 
             // Three or more attempted resolutions for one failure means Revit keeps retrying it;
             // the first such failure ends the loop and rolls back everything.
