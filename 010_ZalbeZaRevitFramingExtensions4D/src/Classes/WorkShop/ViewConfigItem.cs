@@ -13,9 +13,9 @@ public class ViewConfigItem
             {
                 if (tryToSetOtherNameIfFailedToSetPassedOne)
                 {
-                    string namet = name;
-                    string v = namet;
-                    while (v.Length > 0 && char.IsDigit(v[v.Length - 1])) v = v.Substring(0, v.Length - 1);
+                    string candidateName = name;
+                    string baseName = candidateName;
+                    while (baseName.Length > 0 && char.IsDigit(baseName[baseName.Length - 1])) baseName = baseName.Substring(0, baseName.Length - 1);
 
                     // At most 50 attempts. The loop stops as soon as the view reads back the name
                     // just set.
@@ -23,19 +23,19 @@ public class ViewConfigItem
                     {
                         try
                         {
-                            view.SetViewName(viewNamePrefix + namet);
-                            if (view.GetViewName() == viewNamePrefix + namet) break;
+                            view.SetViewName(viewNamePrefix + candidateName);
+                            if (view.GetViewName() == viewNamePrefix + candidateName) break;
                             else
                             {
-                                if (v.Length > 0 && v[v.Length - 1] != ' ') v = v + " ";
-                                namet = v + i.ToString();
+                                if (baseName.Length > 0 && baseName[baseName.Length - 1] != ' ') baseName = baseName + " ";
+                                candidateName = baseName + i.ToString();
                             }
                         }
                         catch
                         {
                             // When setting a name throws, the next attempt uses the unstripped
                             // name plus the counter, with no space, e.g. "Plan21".
-                            namet = name + i.ToString();
+                            candidateName = name + i.ToString();
                         }
                     }
                 }
@@ -70,6 +70,6 @@ public class ViewConfigItem
         }
 
         // A null view or a blank combined name returns true without renaming.
-        return true; ;
+        return true;
     }
 }
