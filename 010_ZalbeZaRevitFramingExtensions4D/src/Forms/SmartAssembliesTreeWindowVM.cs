@@ -109,7 +109,7 @@ public class SmartAssembliesTreeWindowVM : TreeWindowVM
         {
             _sas.MainElementPriorities.Priorities.ItemPropertyChanged += SettingsChangeed;
         }
-        catch {; }
+        catch { }
         _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
         _sas.VisibilityMainElement.PropertyChanged += SettingsChangeed;
         _sas.MainElementSplitOnEquality.PropertyChanged += SettingsChangeed;
@@ -119,9 +119,9 @@ public class SmartAssembliesTreeWindowVM : TreeWindowVM
         _sas.DimesnionPrioritys.NotePositioningSettings.PropertyChanged += SettingsChangeed;
         // Builds the tree and then runs one refresh, so the first images already match the loaded
         // settings.
-        this.TestInit();
+        this.BuildTree();
     }
-    private void TestInit()
+    private void BuildTree()
     {
         var common = new CommonDimensioningInViewTabProvider();
         var dim = new DimensioningRulesTabProvider();
@@ -149,10 +149,10 @@ public class SmartAssembliesTreeWindowVM : TreeWindowVM
         this.TreeNodes.Add(mainGeometry);
         this.TreeNodes.Add(smartDimensions);
         
-        var dimensioningProrityTab = new DimensionPriorityTabProvider();
+        var dimensioningPriorityTab = new DimensionPriorityTabProvider();
         var dimensioningPriority = new TreeViewNodeProvider("Dimensioning Priority & Notes", new ObservableCollectionEx<ITreeViewTabProvider>()
         {
-            dimensioningProrityTab
+            dimensioningPriorityTab
         },"DimPriority");
         dimensioningPriority.ImageResourceName = "pack://application:,,,/ZalbeZa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\DimensioningPriority.png";
         
