@@ -194,23 +194,23 @@ public class FramingExtensions4DTests : IDisposable
         var saved = new SerializedType { TypeFamilyName = "Stud", TypeName = "45x95", TypeUID = "u1", Width = 45 };
         var missing = new OriginalTypeInfoNotFoundInCurrentProject(saved);
 
-        Assert.True(missing.IsEqaulTo(new CommonTypeInfoBase { TypeFamilyName = "Stud", TypeName = "45x95", TypeUID = "u1", Width = 60 }));
-        Assert.False(missing.IsEqaulTo(new CommonTypeInfoBase { TypeFamilyName = "Stud", TypeName = "45x95", TypeUID = "u2" }));
-        Assert.False(missing.IsEqaulTo((SerializedType)null));
+        Assert.True(missing.IsEqualTo(new CommonTypeInfoBase { TypeFamilyName = "Stud", TypeName = "45x95", TypeUID = "u1", Width = 60 }));
+        Assert.False(missing.IsEqualTo(new CommonTypeInfoBase { TypeFamilyName = "Stud", TypeName = "45x95", TypeUID = "u2" }));
+        Assert.False(missing.IsEqualTo((SerializedType)null));
     }
 
     [Fact]
     public void FrontStaysOnAndReadOnlyWhileSideOrBackIsShown()
     {
         var visibility = new VisibilityVM { Side = false, Front = false };
-        visibility.PropertyChanged += visibility.SettingsChangeed;
+        visibility.PropertyChanged += visibility.SettingsChanged;
 
         visibility.Back = true;
         Assert.True(visibility.Front);
-        Assert.True(visibility.IsMainGeomentryFrontReadOnly);
+        Assert.True(visibility.IsMainGeometryFrontReadOnly);
 
         visibility.Back = false;
-        Assert.False(visibility.IsMainGeomentryFrontReadOnly);
+        Assert.False(visibility.IsMainGeometryFrontReadOnly);
     }
 
     [Fact]

@@ -6,7 +6,7 @@ public class VisibilityVM : INotifyPropertyChanged
     private bool _back = false;
     private bool _front = true;
     private bool _side = true;
-    private bool _isMainGeomentryFrontEnabled = true;
+    private bool _isMainGeometryFrontReadOnly = true;
 
     public VisibilityVM() { }
     /// <summary>
@@ -58,37 +58,37 @@ public class VisibilityVM : INotifyPropertyChanged
     }
 
     [XmlIgnore]
-    public bool IsMainGeomentryFrontReadOnly
+    public bool IsMainGeometryFrontReadOnly
     {
-        get => _isMainGeomentryFrontEnabled;
+        get => _isMainGeometryFrontReadOnly;
         set
         {
-            _isMainGeomentryFrontEnabled = value;
-            OnPropertyChanged(nameof(IsMainGeomentryFrontReadOnly));
+            _isMainGeometryFrontReadOnly = value;
+            OnPropertyChanged(nameof(IsMainGeometryFrontReadOnly));
         }
     }
 
     /// <summary>
     /// Keeps Front on whenever Side or Back is shown. With neither, Front is made editable again.
-    /// Otherwise IsMainGeomentryFrontReadOnly becomes true and Front is forced true. The checks
+    /// Otherwise IsMainGeometryFrontReadOnly becomes true and Front is forced true. The checks
     /// avoid raising notifications when nothing changes.
     /// </summary>
-    public void SettingsChangeed(object sender, PropertyChangedEventArgs e)
+    public void SettingsChanged(object sender, PropertyChangedEventArgs e)
     {
         try
         {
             if (!Side && !Back)
             {
-                if (IsMainGeomentryFrontReadOnly)
+                if (IsMainGeometryFrontReadOnly)
                 {
-                    IsMainGeomentryFrontReadOnly = false;
+                    IsMainGeometryFrontReadOnly = false;
                 }
             }
             else
             {
-                if (!IsMainGeomentryFrontReadOnly)
+                if (!IsMainGeometryFrontReadOnly)
                 {
-                    IsMainGeomentryFrontReadOnly = true;
+                    IsMainGeometryFrontReadOnly = true;
                 }
                 if (!Front)
                 {

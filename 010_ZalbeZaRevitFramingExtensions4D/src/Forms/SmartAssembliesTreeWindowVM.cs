@@ -102,21 +102,21 @@ public class SmartAssembliesTreeWindowVM : TreeWindowVM
     {
         sas._eventAggregator = eventAggregator;
         _sas = sas;
-        _sas.PropertyChanged += SettingsChangeed;
+        _sas.PropertyChanged += SettingsChanged;
         // If reading MainElementPriorities or its Priorities throws, the error is swallowed and
         // priority edits will not refresh the images.
         try
         {
-            _sas.MainElementPriorities.Priorities.ItemPropertyChanged += SettingsChangeed;
+            _sas.MainElementPriorities.Priorities.ItemPropertyChanged += SettingsChanged;
         }
         catch { }
-        _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
-        _sas.VisibilityMainElement.PropertyChanged += SettingsChangeed;
-        _sas.MainElementSplitOnEquality.PropertyChanged += SettingsChangeed;
+        _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChanged;
+        _sas.VisibilityMainElement.PropertyChanged += SettingsChanged;
+        _sas.MainElementSplitOnEquality.PropertyChanged += SettingsChanged;
         // Only items present now are subscribed; items added to Priority later do not trigger a
         // refresh.
-        _sas.DimesnionPrioritys.Priority.ForEach(x => x.PropertyChanged += SettingsChangeed);
-        _sas.DimesnionPrioritys.NotePositioningSettings.PropertyChanged += SettingsChangeed;
+        _sas.DimesnionPrioritys.Priority.ForEach(x => x.PropertyChanged += SettingsChanged);
+        _sas.DimesnionPrioritys.NotePositioningSettings.PropertyChanged += SettingsChanged;
         // Builds the tree and then runs one refresh, so the first images already match the loaded
         // settings.
         this.BuildTree();
@@ -166,13 +166,13 @@ public class SmartAssembliesTreeWindowVM : TreeWindowVM
         this.TreeNodes.Add(dimensioningPriority);
         this.TreeNodes.Add(notePositioning);
         // Sender and args are never read, so passing nulls just forces the initial image refresh.
-        SettingsChangeed(null, null);
+        SettingsChanged(null, null);
     }
     /// <summary>
     /// Calls RefreshTabImages by name through reflection on every tab of every node. Tabs without a
     /// public method of that name are skipped.
     /// </summary>
-    public void SettingsChangeed(object sender, PropertyChangedEventArgs e)
+    public void SettingsChanged(object sender, PropertyChangedEventArgs e)
     {
         try
         {

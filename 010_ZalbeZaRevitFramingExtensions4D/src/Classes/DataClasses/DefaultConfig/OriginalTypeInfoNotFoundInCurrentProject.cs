@@ -54,7 +54,7 @@ namespace ZalbeZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig
         /// ignored, so a type with the same identity but other sizes still counts as equal. A null
         /// argument never matches.
         /// </summary>
-        public bool IsEqaulTo(CommonTypeInfoBase commonTypeInfo)
+        public bool IsEqualTo(CommonTypeInfoBase commonTypeInfo)
         {
             if (commonTypeInfo == null)
                 return false;
@@ -62,7 +62,7 @@ namespace ZalbeZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig
                    commonTypeInfo.TypeFamilyName == TypeFamilyName &&
                    commonTypeInfo.TypeUID == TypeUID;
         }
-        public bool IsEqaulTo(SerializedType commonTypeInfo)
+        public bool IsEqualTo(SerializedType commonTypeInfo)
         {
             if (commonTypeInfo is null)
                 return false;
