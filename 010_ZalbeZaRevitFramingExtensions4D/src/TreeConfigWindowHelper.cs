@@ -25,7 +25,7 @@ public static class TreeConfigWindowHelper
         {
             Source = new Uri("pack://application:,,,/ZalbeZa.Revit.FramingExtensions4D;component\\Forms\\SmartAssemblies\\Templates.xaml", UriKind.RelativeOrAbsolute)
         };
-        var cofigTemplates = new ResourceDictionary
+        var configTemplates = new ResourceDictionary
         {
             Source = new Uri("pack://application:,,,/ZalbeZa.Revit.FramingExtensions4D;component\\Forms\\SmartAssemblies\\ConfigTemplates.xaml", UriKind.RelativeOrAbsolute)
         };
@@ -41,7 +41,7 @@ public static class TreeConfigWindowHelper
         {
             Source = new Uri("pack://application:,,,/ZalbeZa.Revit.FramingExtensions4D;component\\Classes\\Roof\\HipValley\\HipValleyConfigVmTabTemplates.xaml", UriKind.RelativeOrAbsolute)
         };
-        var dimensionDefaultConfigTempltes = new ResourceDictionary
+        var dimensionDefaultConfigTemplates = new ResourceDictionary
         {
             Source = new Uri("pack://application:,,,/ZalbeZa.Revit.FramingExtensions4D;component\\Forms\\FramingDimensioning\\UI\\Resources\\TemplateResources\\TabTemplates.xaml", UriKind.RelativeOrAbsolute)
         };
@@ -57,11 +57,11 @@ public static class TreeConfigWindowHelper
         window.Resources.MergedDictionaries.Add(comboBoxResource);
         window.Resources.MergedDictionaries.Add(headerTemplates);
         window.Resources.MergedDictionaries.Add(templates);
-        window.Resources.MergedDictionaries.Add(cofigTemplates);
+        window.Resources.MergedDictionaries.Add(configTemplates);
         window.Resources.MergedDictionaries.Add(partConfigTabTemplates);
         window.Resources.MergedDictionaries.Add(jointConfigTabTemplates);
         window.Resources.MergedDictionaries.Add(hipAndValleyTemplates);
-        window.Resources.MergedDictionaries.Add(dimensionDefaultConfigTempltes);
+        window.Resources.MergedDictionaries.Add(dimensionDefaultConfigTemplates);
         window.Resources.MergedDictionaries.Add(markingConfigTemplates);
         window.Resources.MergedDictionaries.Add(numberingSetupTemplates);
     }
@@ -73,11 +73,11 @@ public static class TreeConfigWindowHelper
     {
         // Added after the dictionaries already merged into the window, so its keys take precedence
         // over theirs.
-        var trussNumberinSetupTemplates = new ResourceDictionary
+        var trussNumberingSetupTemplates = new ResourceDictionary
         {
             Source = new Uri("pack://application:,,,/ZalbeZa.Revit.FramingExtensions4D;component\\TrussRT\\TrussMemberMark\\View\\TrussMemberMarkTabTemplates.xaml", UriKind.RelativeOrAbsolute)
         };
 
-        window.Resources.MergedDictionaries.Add(trussNumberinSetupTemplates);
+        window.Resources.MergedDictionaries.Add(trussNumberingSetupTemplates);
     }
 }
