@@ -110,10 +110,10 @@ namespace ZalbeZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
     /// </summary>
     public override void OnApplyTemplate()
     {
-      var brnCollapse = GetTemplateChild("btnCollapse");
-      if(brnCollapse is not null)
+      var btnCollapse = GetTemplateChild("btnCollapse");
+      if(btnCollapse is not null)
       {
-        ((Button)brnCollapse).Click += btnCollapseClick;
+        ((Button)btnCollapse).Click += btnCollapseClick;
       }
 
       base.OnApplyTemplate();
@@ -124,12 +124,12 @@ namespace ZalbeZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
       // Left true so OnWindowSizeChanged collapses again after capturing the start width.
       _startCollapsed = true;
 
-      var brnCollapse = GetTemplateChild("btnCollapse");
+      var btnCollapse = GetTemplateChild("btnCollapse");
       Width = _widthCollapsed;
 
-      if(brnCollapse is not null)
+      if(btnCollapse is not null)
       {
-        ((FrameworkElement)(((ContentControl)(Button)brnCollapse).Content as XamlImage)).SetResourceReference(Control.TemplateProperty, "Icon_ArrowsRight");
+        (((Button)btnCollapse).Content as XamlImage).SetResourceReference(Control.TemplateProperty, "Icon_ArrowsRight");
       }
     }
 
@@ -145,13 +145,13 @@ namespace ZalbeZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
       if(Width == _widthCollapsed)
       {
         Width = _widthOnStart;
-        ((FrameworkElement)(((ContentControl)(Button)sender).Content as XamlImage)).SetResourceReference(Control.TemplateProperty, "Icon_ArrowsLeft");
+        (((Button)sender).Content as XamlImage).SetResourceReference(Control.TemplateProperty, "Icon_ArrowsLeft");
         Title = _title;
       }
       else
       {
         Width = _widthCollapsed;
-        ((FrameworkElement)(((ContentControl)(Button)sender).Content as XamlImage)).SetResourceReference(Control.TemplateProperty, "Icon_ArrowsRight");
+        (((Button)sender).Content as XamlImage).SetResourceReference(Control.TemplateProperty, "Icon_ArrowsRight");
         // The title is cleared while collapsed, since the narrow strip has no room for it.
         Title = "";
       }
