@@ -28,7 +28,7 @@ namespace ZalbeZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
       viewInitializer.InitializeView(this);
       DataContext = viewModel;
       // The view model requests closing through this event; the bool becomes DialogResult.
-      viewModel.Close += new System.Action<bool>(CloseView);
+      viewModel.Close += CloseView;
       this.Closing += ViewClosing;
     }
 
@@ -38,12 +38,12 @@ namespace ZalbeZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
     /// </summary>
     private void ViewClosing(object? sender, CancelEventArgs e)
     {
-      (DataContext as ConfigurationSelectionMainViewModel).Close -= new System.Action<bool>(CloseView);
+      (DataContext as ConfigurationSelectionMainViewModel).Close -= CloseView;
     }
 
     private void CloseView(bool result)
     {
-      (DataContext as ConfigurationSelectionMainViewModel).Close -= new System.Action<bool>(CloseView);
+      (DataContext as ConfigurationSelectionMainViewModel).Close -= CloseView;
       // Setting DialogResult on a modal window also closes it; the following Close call is still
       // made.
       DialogResult = result;

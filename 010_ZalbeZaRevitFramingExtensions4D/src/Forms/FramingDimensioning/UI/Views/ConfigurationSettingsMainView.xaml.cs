@@ -23,7 +23,7 @@ namespace ZalbeZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
       InitializeComponent();
       viewInitializer.InitializeView(this);
       DataContext = viewModel;
-      viewModel.Close += new System.Action<bool>(CloseView);
+      viewModel.Close += CloseView;
       this.Closing += ViewClosing;
     }
 
@@ -32,7 +32,7 @@ namespace ZalbeZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
       // Detached first so the Close call in CloseView does not re-enter this handler and cancel
       // the result.
       this.Closing -= ViewClosing;
-      (DataContext as ConfigurationSettingsMainViewModel).Close -= new System.Action<bool>(CloseView);
+      (DataContext as ConfigurationSettingsMainViewModel).Close -= CloseView;
       (DataContext as ConfigurationSettingsMainViewModel).CloseView(false);
       DialogResult = false;
       // Releases the view model from bindings once the window is gone.
@@ -43,7 +43,7 @@ namespace ZalbeZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
     {
       // Unhooking Closing keeps the result passed in from being overwritten with false.
       this.Closing -= ViewClosing;
-      (DataContext as ConfigurationSettingsMainViewModel).Close -= new System.Action<bool>(CloseView);
+      (DataContext as ConfigurationSettingsMainViewModel).Close -= CloseView;
       DialogResult = result;
       Close();
     }

@@ -29,7 +29,7 @@ namespace ZalbeZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
       // View model loading is deferred until the window is shown, so its results reach live
       // bindings.
       this.Loaded += Load;
-      viewModel.Close += new System.Action<bool>(CloseView);
+      viewModel.Close += CloseView;
       this.Closing += ViewClosing;
     }
 
@@ -37,7 +37,7 @@ namespace ZalbeZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
     {
       // Detached first so closing from CloseView does not come back through this path.
       this.Closing -= ViewClosing;
-      (DataContext as DimensionConfigurationMainViewModel).Close -= new System.Action<bool>(CloseView);
+      (DataContext as DimensionConfigurationMainViewModel).Close -= CloseView;
       (DataContext as DimensionConfigurationMainViewModel).CloseView(false);
       DialogResult = false;
       // Clears bindings so the view model can be released.
@@ -48,7 +48,7 @@ namespace ZalbeZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
     {
       // Prevents ViewClosing from forcing DialogResult back to false.
       this.Closing -= ViewClosing;
-      (DataContext as DimensionConfigurationMainViewModel).Close -= new System.Action<bool>(CloseView);
+      (DataContext as DimensionConfigurationMainViewModel).Close -= CloseView;
       DialogResult = result;
       Close();
     }
