@@ -25,11 +25,11 @@ namespace ZalbeZa.Revit.FramingExtensions4D.Forms
 			get => _ft;
 			set => _ft = value;
 		}
-		DefaultConfig.Config.ConfigurationType ct;
+		DefaultConfig.Config.ConfigurationType _ct;
 		public DefaultConfig.Config.ConfigurationType Ct
 		{
-			get => ct;
-			set => ct = value;
+			get => _ct;
+			set => _ct = value;
 		}
 
 		/// <summary>
@@ -314,7 +314,6 @@ namespace ZalbeZa.Revit.FramingExtensions4D.Forms
 			TreeInfo.Nogging2.PreviewResourceImage = prefix + TreeInfo.Nogging2.PreviewResourceImage;
 			TreeInfo.VerticalNogging.PreviewResourceImage = prefix + TreeInfo.VerticalNogging.PreviewResourceImage;
 			// Brace keeps its key unprefixed.
-			TreeInfo.Brace.PreviewResourceImage = TreeInfo.Brace.PreviewResourceImage;
 			return TreeInfo;
 
 		}
@@ -450,7 +449,6 @@ namespace ZalbeZa.Revit.FramingExtensions4D.Forms
 			TreeInfo.Nogging.PreviewResourceImage = prefix + TreeInfo.Nogging.PreviewResourceImage;
 			TreeInfo.Nogging2.PreviewResourceImage = prefix + TreeInfo.Nogging2.PreviewResourceImage;
 			TreeInfo.VerticalNogging.PreviewResourceImage = prefix + TreeInfo.VerticalNogging.PreviewResourceImage;
-			TreeInfo.Brace.PreviewResourceImage = TreeInfo.Brace.PreviewResourceImage;
 			return TreeInfo;
 		}
 		/// <summary>
@@ -868,37 +866,37 @@ namespace ZalbeZa.Revit.FramingExtensions4D.Forms
 			// VerticalNogging alone uses the ...Frame folder.
 			if (ft != FrameHostType.WallFrame)
 			{
-				string vt = "Floor";
+				string FrameHostCaption = "Floor";
 				if (ft == FrameHostType.RoofFrame)
-					vt = "Roof";
+					FrameHostCaption = "Roof";
 				TreeInfo.CommonSettings.ResourceImage = @"pack://application:,,,/ZalbeZa.Revit.FramingExtensions4D;" +
-					"component\\Forms\\Resources\\Images\\Tree\\" + vt + "_Batten\\Common_Settings.png";
+					"component\\Forms\\Resources\\Images\\Tree\\" + FrameHostCaption + "_Batten\\Common_Settings.png";
 				TreeInfo.WallFraming.ResourceImage = @"pack://application:,,,/ZalbeZa.Revit.FramingExtensions4D;" +
-					"component\\Forms\\Resources\\Images\\Tree\\" + vt + "_Batten\\Wall_Framing.png";
+					"component\\Forms\\Resources\\Images\\Tree\\" + FrameHostCaption + "_Batten\\Wall_Framing.png";
 				TreeInfo.WindowFraming.ResourceImage = @"pack://application:,,,/ZalbeZa.Revit.FramingExtensions4D;" +
-					"component\\Forms\\Resources\\Images\\Tree\\" + vt + "_Batten\\Window_Framing.png";
+					"component\\Forms\\Resources\\Images\\Tree\\" + FrameHostCaption + "_Batten\\Window_Framing.png";
 				TreeInfo.DoorFraming.ResourceImage = @"pack://application:,,,/ZalbeZa.Revit.FramingExtensions4D;" +
-					"component\\Forms\\Resources\\Images\\Tree\\" + vt + "_Batten\\Door_Framing.png";
+					"component\\Forms\\Resources\\Images\\Tree\\" + FrameHostCaption + "_Batten\\Door_Framing.png";
 				TreeInfo.OpeningFraming.ResourceImage = @"pack://application:,,,/ZalbeZa.Revit.FramingExtensions4D;" +
-					"component\\Forms\\Resources\\Images\\Tree\\" + vt + "_Batten\\Opening_Framing.png";
+					"component\\Forms\\Resources\\Images\\Tree\\" + FrameHostCaption + "_Batten\\Opening_Framing.png";
 				TreeInfo.LConnection.ResourceImage = @"pack://application:,,,/ZalbeZa.Revit.FramingExtensions4D;" +
-					"component\\Forms\\Resources\\Images\\Tree\\" + vt + "_Batten\\L_Connections.png";
+					"component\\Forms\\Resources\\Images\\Tree\\" + FrameHostCaption + "_Batten\\L_Connections.png";
 				TreeInfo.TConnection.ResourceImage = @"pack://application:,,,/ZalbeZa.Revit.FramingExtensions4D;" +
-					"component\\Forms\\Resources\\Images\\Tree\\" + vt + "_Batten\\T_Connections.png";
+					"component\\Forms\\Resources\\Images\\Tree\\" + FrameHostCaption + "_Batten\\T_Connections.png";
 				TreeInfo.FConnection.ResourceImage = @"pack://application:,,,/ZalbeZa.Revit.FramingExtensions4D;" +
-					"component\\Forms\\Resources\\Images\\Tree\\" + vt + "_Batten\\Free_End_Connection.png";
+					"component\\Forms\\Resources\\Images\\Tree\\" + FrameHostCaption + "_Batten\\Free_End_Connection.png";
 				TreeInfo.VConnection.ResourceImage = @"pack://application:,,,/ZalbeZa.Revit.FramingExtensions4D;" +
-					"component\\Forms\\Resources\\Images\\Tree\\" + vt + "_Batten\\V_Connections.png";
+					"component\\Forms\\Resources\\Images\\Tree\\" + FrameHostCaption + "_Batten\\V_Connections.png";
 				TreeInfo.Ridge.ResourceImage = @"pack://application:,,,/ZalbeZa.Revit.FramingExtensions4D;" +
-					"component\\Forms\\Resources\\Images\\Tree\\" + vt + "_Batten\\Ridge.png";
+					"component\\Forms\\Resources\\Images\\Tree\\" + FrameHostCaption + "_Batten\\Ridge.png";
 				TreeInfo.Nogging.ResourceImage = @"pack://application:,,,/ZalbeZa.Revit.FramingExtensions4D;" +
-					"component\\Forms\\Resources\\Images\\Tree\\" + vt + "_Batten\\Noging.png";
+					"component\\Forms\\Resources\\Images\\Tree\\" + FrameHostCaption + "_Batten\\Noging.png";
 				TreeInfo.Nogging2.ResourceImage = @"pack://application:,,,/ZalbeZa.Revit.FramingExtensions4D;" +
-					"component\\Forms\\Resources\\Images\\Tree\\" + vt + "_Batten\\Noging.png";
+					"component\\Forms\\Resources\\Images\\Tree\\" + FrameHostCaption + "_Batten\\Noging.png";
 				TreeInfo.VerticalNogging.ResourceImage = @"pack://application:,,,/ZalbeZa.Revit.FramingExtensions4D;" +
-					"component\\Forms\\Resources\\Images\\Tree\\" + vt + "Frame\\ContinuousNoging.png";
+					"component\\Forms\\Resources\\Images\\Tree\\" + FrameHostCaption + "Frame\\ContinuousNoging.png";
 				TreeInfo.Brace.ResourceImage = @"pack://application:,,,/ZalbeZa.Revit.FramingExtensions4D;" +
-					"component\\Forms\\Resources\\Images\\Tree\\" + vt + "_Batten\\Bracing.png";
+					"component\\Forms\\Resources\\Images\\Tree\\" + FrameHostCaption + "_Batten\\Bracing.png";
 
 				TreeInfo.CommonSettings.PreviewResourceImage = "BattenWallFrame";
 				TreeInfo.Nogging.DisplayName = "Batten";
@@ -1319,16 +1317,16 @@ namespace ZalbeZa.Revit.FramingExtensions4D.Forms
 												// collections in their parameter values. Those inner
 												// providers are renamed with the same rules, except
 												// for the two custom tags.
-												case Classes.DataClasses.DefaultConfig.ViewModel.Openings.DoubleTabOpeningRuleParameterProviderBase:
+												case Classes.DataClasses.DefaultConfig.ViewModel.Openings.DoubleTabOpeningRuleParameterProviderBase doubleTabProvider:
 													try
 													{
-														foreach (RuleParameterExtended tab2 in (provider as Classes.DataClasses.DefaultConfig.ViewModel.Openings.DoubleTabOpeningRuleParameterProviderBase).RuleParameters)
+														foreach (RuleParameterExtended ruleParameter in doubleTabProvider.RuleParameters)
 														{
-															if (tab2.ValueObject is Wpf.Extensions.ObservableCollections.ObservableCollectionEx<IRuleParameterExtendedProvider> ExCollection)
+															if (ruleParameter.ValueObject is Wpf.Extensions.ObservableCollections.ObservableCollectionEx<IRuleParameterExtendedProvider> innerProviders)
 															{
-																if (ExCollection != null)
+																if (innerProviders != null)
 																{
-																	foreach (IRuleParameterExtendedProvider custom in ExCollection)
+																	foreach (IRuleParameterExtendedProvider custom in innerProviders)
 																	{
 																		if (custom != null)
 																		{
