@@ -15,7 +15,7 @@ public class MarkParametersWithFramingLayer : MarkParameters
     /// Writes "Framing" and "Framing Layer" before the base class writes its own parameters.
     /// FramingLayer starts as an empty string rather than null.
     /// </summary>
-    public void Apply(Element element, bool applyFmWoodGrade = false)
+    public new void Apply(Element element, bool applyFmWoodGrade = false)
     {
         FramingParameterUtils.SetParameterValue(element, "Framing", Framing);
         FramingParameterUtils.SetParameterValue(element, "Framing Layer", FramingLayer);
